@@ -210,9 +210,9 @@ public static class Log
 
     private static bool IsAbundantUsage(string format)
     {
-        // Only the literal text "{0}" counts. "{0:F2}" or " {0 }" are not matched, so those
-        // formats get placeholders appended as well.
-        return !format.Contains("{0}");
+        // "{0}", or "{0" followed by a format specifier or alignment such as "{0:F2}" or "{0,5}",
+        // counts as using the arguments. " {0 }" is not matched, so it gets placeholders appended.
+        return !format.Contains("{0}") && !format.Contains("{0:") && !format.Contains("{0,");
     }
 
     /// <summary>

@@ -59,8 +59,8 @@ public class LogTests : IDisposable
     {
         Log.Error(3, 4);
         Log.Info("pos", 3, 4);
-        Log.Debug("bare label");
-        Assert.Equal(new object[] { "3 , 4", "pos , 3 , 4", "bare label" }, m_Records.ConvertAll(r => r.Message));
+        Log.Error("bare {label}");
+        Assert.Equal(new object[] { "3 , 4", "pos , 3 , 4", "bare {label}" }, m_Records.ConvertAll(r => r.Message));
 
         var e = Assert.Throws<Exception>(() => Log.Fatal());
         Assert.Equal("The number of formatting parameters cannot be zero.", e.Message);
@@ -84,7 +84,7 @@ public class LogTests : IDisposable
         log.Warning("{1}-{0}", "a", "b");
         log.Fatal("{0}{1}{2}", 1, 2, 3);
         log.Error("{0}{1}{2}{3}", 1, 2, 3, 4);
-        log.Error("{{x}}");
+        log.Error("{x}");
         Assert.Same(body, m_Records[0].Message);
         Assert.Equal(new object[] { "{raw}", "1", "b-a", "123", "1234", "{x}" }, m_Records.GetRange(1, 6).ConvertAll(r => r.Message));
         Assert.Throws<FormatException>(() => log.Info("{1}", 1));

@@ -256,7 +256,7 @@ namespace JalsaTo.Utility.Log
             {
                 // When the facade has appended placeholders, the format holds exactly args.Length
                 // indices, so this call cannot run short of arguments.
-                s_LogCallback(JalsaTo.LogLevel.Debug, string.Format(format, args));
+                s_LogCallback(JalsaTo.LogLevel.Debug, args.Length == 0 ? format : string.Format(format, args));
             }
         }
 
@@ -337,7 +337,7 @@ namespace JalsaTo.Utility.Log
             {
                 // The level is fixed by the method name. The callback sees only the level value
                 // and the finished text.
-                s_LogCallback(JalsaTo.LogLevel.Info, string.Format(format, args));
+                s_LogCallback(JalsaTo.LogLevel.Info, args.Length == 0 ? format : string.Format(format, args));
             }
         }
 
@@ -416,7 +416,7 @@ namespace JalsaTo.Utility.Log
         {
             if (s_LogCallback != null)
             {
-                s_LogCallback(JalsaTo.LogLevel.Warning, string.Format(format, args));
+                s_LogCallback(JalsaTo.LogLevel.Warning, args.Length == 0 ? format : string.Format(format, args));
             }
         }
 
@@ -427,8 +427,8 @@ namespace JalsaTo.Utility.Log
         public void Error(object message)
         {
             // Error has no string-only overload. A single string argument binds to Error(string,
-            // params object[]) with an empty array, so it passes through string.Format, and any
-            // literal braces must be doubled.
+            // params object[]) with an empty array, which passes it as-is, so braces in it need no
+            // escaping.
             if (s_LogCallback != null)
             {
                 s_LogCallback(JalsaTo.LogLevel.Error, message);
@@ -486,9 +486,9 @@ namespace JalsaTo.Utility.Log
         {
             if (s_LogCallback != null)
             {
-                // This is the same route the Log facade uses for every Error call, so an unmatched
-                // brace in the message throws here.
-                s_LogCallback(JalsaTo.LogLevel.Error, string.Format(format, args));
+                // This is the same route the Log facade uses for every Error call. With no arguments
+                // the message is not formatted, so a brace in it cannot throw here.
+                s_LogCallback(JalsaTo.LogLevel.Error, args.Length == 0 ? format : string.Format(format, args));
             }
         }
 
@@ -569,7 +569,7 @@ namespace JalsaTo.Utility.Log
         {
             if (s_LogCallback != null)
             {
-                s_LogCallback(JalsaTo.LogLevel.Fatal, string.Format(format, args));
+                s_LogCallback(JalsaTo.LogLevel.Fatal, args.Length == 0 ? format : string.Format(format, args));
             }
         }
 
@@ -650,7 +650,7 @@ namespace JalsaTo.Utility.Log
         {
             if (s_LogCallback != null)
             {
-                s_LogCallback(JalsaTo.LogLevel.Notice, string.Format(format, args));
+                s_LogCallback(JalsaTo.LogLevel.Notice, args.Length == 0 ? format : string.Format(format, args));
             }
         }
     }
