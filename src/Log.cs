@@ -32,7 +32,7 @@ public static class Log
     /// <param name="args">格式化参数。</param>
     public static void Debug(string format, params object[] args)
     {
-        // A format without "{0}" is treated as a label, and a placeholder is appended for each
+        // A format without "{0}" (or "{0:", "{0,") is a label, and a placeholder is appended for each
         // argument. For example, Debug("pos", 3, 4) becomes "pos , {0} , {1}" and prints "pos , 3
         // , 4". A format such as "{1}" that has no "{0}" is also extended. The args.Length check
         // keeps MakeFormat from throwing when a bare label has no arguments. A null format throws
